@@ -52,6 +52,7 @@ public class Hover_tute_win : MonoBehaviour {
 
 
 	public static int IsCurrent = 0; 
+	public enum objectivePlayers { player1 = 1, player2 }; // signalScript compares these with IsCurrent
 	public static int killCount;
 	
 	void Start () {

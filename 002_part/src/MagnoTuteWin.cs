@@ -23,6 +23,7 @@ public class MagnoTuteWin : MonoBehaviour {
 
 	public static int MagnoIntroShowed;
 	public static int IsCurrent = 0;
+	public enum objectivePlayers { player1 = 1, player2, player3 }; // signalScript compares these with IsCurrent
 
 	public bool IsOn1;
 	public bool IsOn2;

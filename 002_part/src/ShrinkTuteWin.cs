@@ -39,6 +39,7 @@ public class ShrinkTuteWin : MonoBehaviour
 	public static Camera eCamera;
 	public static Camera introCamera;
 	public static int IsCurrent = 0;
+	public enum objectivePlayers { player1 = 1, player2, player3, player4 }; // signalScript compares these with IsCurrent
 	
 	public GameObject aniSwitch1;
 	public GameObject aniSwitch2;

@@ -30,6 +30,7 @@ public class WheelieTuteWin : MonoBehaviour
 	public AudioClip selectWheelie;
 	
 	public static int IsCurrent = 0, killCount;
+	public enum objectivePlayers { player1 = 1 }; // signalScript compares these with IsCurrent
 	public GameObject wheelieBusted;
 	
 	public float speed = 10.0f;

@@ -24,6 +24,7 @@ public class Win : MonoBehaviour {
 	public GameObject aniSwitch1, aniSwitch2, aniSwitch3, aniSwitch4, aniClaw, offlight1, offlight2, offlight3, offlight4, wheelieLight, hoverLight, magnoLight, shrinkLight;
 	
 	public static int IsCurrent = 0, killCount;
+	public enum objectivePlayers { player1 = 1, player2, player3, player4 }; // signalScript compares these with IsCurrent
 	
 	public float speed = 10.0f;
 	

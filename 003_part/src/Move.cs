@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Move : MonoBehaviour {
+	public float speed;
 	public Move() { this.speed = 10.0f; }
 	public void Update () {
 		var hax = Input.GetAxis("Horizontal");

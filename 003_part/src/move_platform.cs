@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class move_platform : MonoBehaviour {
+	public float speed;
+	public GameObject targetA, targetB;
 	public move_platform() { this.speed = 0.1f; }
 	public void FixedUpdate () {		
 		// Ratio runs from 1 to 0 and back; speed is cycles per second.
