@@ -136,7 +136,7 @@ public partial class Host
 				if (t == typeof(GUIStyle)) value = Style(f.Name);
 				else if (t == typeof(GameObject)) value = Body(name, null, typeof(Renderer), typeof(Animation), typeof(AudioSource));
 				else if (t == typeof(Transform)) value = Body(name, null).transform;
-				else if (typeof(Component).IsAssignableFrom(t)) value = new GameObject(name).AddComponent(t);
+				else if (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t)) value = new GameObject(name).AddComponent(t);
 				else if (typeof(UnityEngine.Object).IsAssignableFrom(t)) { value = Activator.CreateInstance(t); ((UnityEngine.Object)value).name = name; }
 				if (value != null) f.SetValue(b, value);
 			}

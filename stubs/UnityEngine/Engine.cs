@@ -53,8 +53,9 @@ namespace UnityEngine
 			for (Type t = b.GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
 				m = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, args.Select(a => a.GetType()).ToArray(), null);
 			if (m == null) return null;
+			// As in Unity, a script's exception is logged and the frame goes on.
 			try { return m.Invoke(b, args); }
-			catch (TargetInvocationException e) { throw e.InnerException; }
+			catch (TargetInvocationException e) { Console.Error.WriteLine(b.GetType().Name + "." + message + ": " + e.InnerException); return null; }
 		}
 
 		/// <summary>Runs the routine to its next yield; false once it has ended.</summary>
