@@ -108,6 +108,7 @@ public partial class Host
 		{
 			GameObject camera = Bare(cameraNames[i], null, at.x, at.y, -15, typeof(Camera), typeof(AudioSource), cameraScripts[i]);
 			Set(level, cameraFields[i], camera);
+			camera.GetComponent<Camera>().enabled = i == 0 || i == 3; // the transition and event cameras wait for their events
 			MonoBehaviour script = (MonoBehaviour)camera.GetComponent(cameraScripts[i]);
 			if (i < 2)
 				for (int r = 0; r < count && script.GetType().GetField("target" + (r + 1)) != null; r++) Set(script, "target" + (r + 1), robots[r]);

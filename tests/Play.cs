@@ -25,7 +25,7 @@ public class Play
 		foreach (FieldInfo f in fields)
 		{
 			if (!f.IsInitOnly) f.SetValue(null, first[f]);
-			else if (f.GetValue(null) is IList list) list.Clear();
+			else if (f.GetValue(null) is IList list && !list.IsFixedSize) list.Clear();
 			else if (f.GetValue(null) is IDictionary map) map.Clear();
 			else f.FieldType.GetMethod("Clear")?.Invoke(f.GetValue(null), null);
 		}

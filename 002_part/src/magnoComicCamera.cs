@@ -152,9 +152,8 @@ public class magnoComicCamera : MonoBehaviour
         yield return new WaitForSeconds(2);
 
 
-        // This stage leads straight to target3 and does not set show1.
         atTarget2 = false;
-        atTarget3 = true;
+        show1 = true;
 
     }
 
