@@ -86,7 +86,7 @@ public partial class Host
 		return "";
 	}
 
-	static string F(float f) { return f.ToString("0.###", C); }
+	static string F(float f) { return (Math.Round(f, 3) == 0 ? 0 : f).ToString("0.###", C); }
 	static string V(Vector3 v) { return "(" + F(v.x) + ", " + F(v.y) + ", " + F(v.z) + ")"; }
 	static string On(bool b) { return b ? "on" : "off"; }
 
@@ -98,6 +98,8 @@ public partial class Host
 		foreach (Behaviour b in go.GetComponents<Behaviour>().Where(b => !(b is AudioSource) && !(b is Animation)))
 			s.Append(' ').Append(b.GetType().Name).Append(' ').Append(On(b.enabled));
 		if (go.renderer != null) s.Append(" renderer ").Append(On(go.renderer.enabled));
+		Texture texture;
+		if (go.renderer != null && go.renderer.material.textures.TryGetValue("_MainTex", out texture)) s.Append(" texture ").Append(texture == null ? "-" : texture.name);
 		if (go.animation != null) s.Append(" animation ").Append(go.animation.playing ?? "-");
 		AudioSource audio = go.GetComponent<AudioSource>();
 		if (audio != null)

@@ -25,6 +25,7 @@ public partial class Host
 				Bare("plate", null, 16, 2, 0, typeof(Collider), typeof(Animation), typeof(AudioSource), typeof(Pressure_button_Hover)).collider.isTrigger = true;
 				Trigger("hoverIntro", null, typeof(HoverIntro));
 				Door();
+				Held("hover", typeof(Player2));
 				Platform("platform1", 1, typeof(Platforms));
 				Platform("platform2", 2, typeof(move_platform));
 				break;
@@ -36,13 +37,16 @@ public partial class Host
 				Trigger("magnoIntro", null, typeof(magnoIntro));
 				Trigger("magnoStart", "magnoStart");
 				Door();
+				Held("magno", typeof(Player3));
 				break;
 			case 8:
 				Tutorial(4, new Vector3(0, 2, 0), typeof(ShrinkTuteWin), typeof(Camera_follow_shrink), typeof(Trans_Camera_shrink), typeof(Camera_event_shrink), typeof(Camera_intro_shrink), "pipeTarget", "platform1Target", "platform2Target", "stompTarget", "shrinkTarget");
 				Levers(typeof(Switch_Shrink), 4);
 				Trigger("shrinkIntro", null, typeof(shrinkIntro));
 				Trigger("shrinkDrop", "shrinkDrop");
-				Prop("pipe", "pipe", 0, typeof(PipeSound)).transform.position = new Vector3(-1, 6, 0);
+				Held("shrink", typeof(Player4));
+				GameObject pipe = Prop("pipe", "pipe", -1, typeof(PipeSound));
+				pipe.transform.rotation = new Quaternion(0, 0, 0.7071068f, 0.7071068f); // turned a quarter about z: its up is the world's -x, the way it slides
 				Platform("platform3", 3, typeof(Platforms));
 				Platform("platform4", 4, typeof(Platforms));
 				Prop("stomp", "Stomp Main", 0, typeof(StompSound));
@@ -54,11 +58,15 @@ public partial class Host
 				Levers(typeof(Switch), 4);
 				Plate(typeof(Pressure_button));
 				Door();
-				for (int i = 1; i <= 2; i++) Prop("box" + i, "Box", -24 + i, typeof(Rigidbody)).rigidbody.isKinematic = true;
+				for (int i = 1; i <= 2; i++)
+				{
+					GameObject box = Prop("box" + i, "Box", -24 + i, typeof(Rigidbody));
+					box.rigidbody.isKinematic = true;
+					box.transform.forward = new Vector3(-1, 0, 0); // turned so that lever 1's push along its back carries it toward the claw
+				}
 				Prop("stomp", "Stomp Main", 6, typeof(move_platform), typeof(StompSound));
 				Set(Find("stomp").GetComponent<move_platform>(), "targetA", Bare("stomp.targetA", null, 6, 8, 0));
 				Set(Find("stomp").GetComponent<move_platform>(), "targetB", Bare("stomp.targetB", null, 6, 2, 0));
-				Prop("light", null, 0, typeof(Renderer), typeof(LightColourChange));
 				break;
 			default: throw new ArgumentException("no scene " + index);
 		}
@@ -123,10 +131,20 @@ public partial class Host
 		for (int r = 0; r < count; r++) Set(marker, "player" + (r + 1) + "Target", robots[r]);
 		Waypoints(marker, at + new Vector3(-8, 8, 0), new Vector3(3, 0.5f, 0), Numbered("Target", 6));
 
+		Prop("light", null, at.x + 32, typeof(Renderer), typeof(LightColourChange));
 		p = at + new Vector3(40, 0, 0);
 		Bare("stompHead", "Stomp", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
 		Bare("stompShadow", "Stomp Shadow", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
 		Bare("crusher", "crush", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
+	}
+
+	/// <summary>A robot that its level frees by an event: held still, its script off until then.</summary>
+	static void Held(string robot, Type script)
+	{
+		GameObject go = Find(robot);
+		go.rigidbody.isKinematic = true;
+		go.rigidbody.useGravity = false;
+		((MonoBehaviour)go.GetComponent(script)).enabled = false;
 	}
 
 	/// <summary>Levers SwitchNu 1 to count, each a trigger with its script.</summary>
@@ -135,7 +153,7 @@ public partial class Host
 		GameObject exit = Find("exit");
 		for (int i = 1; i <= count; i++)
 		{
-			GameObject lever = Bare("lever" + i, null, exit.transform.position.x - 20 + 2 * i, exit.transform.position.y, 0, typeof(Collider), typeof(Animation), typeof(AudioSource), script);
+			GameObject lever = Bare("lever" + i, null, exit.transform.position.x - 20 + 2 * i, exit.transform.position.y, 0, typeof(Collider), typeof(Animation), typeof(AudioSource), typeof(SwitchAnimation), script);
 			lever.collider.isTrigger = true;
 			Set(lever.GetComponent(script), "SwitchNu", i);
 		}
