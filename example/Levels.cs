@@ -45,6 +45,7 @@ public partial class Host
 				Trigger("shrinkIntro", null, typeof(shrinkIntro));
 				Trigger("shrinkDrop", "shrinkDrop");
 				Held("shrink", typeof(Player4));
+				for (int i = 3; i <= 7; i++) Trigger("pipeDoor" + i, "Door" + i);
 				GameObject pipe = Prop("pipe", "pipe", -1, typeof(PipeSound));
 				pipe.transform.rotation = new Quaternion(0, 0, 0.7071068f, 0.7071068f); // turned a quarter about z: its up is the world's -x, the way it slides
 				Platform("platform3", 3, typeof(Platforms));
@@ -58,6 +59,9 @@ public partial class Host
 				Levers(typeof(Switch), 4);
 				Plate(typeof(Pressure_button));
 				Door();
+				Trigger("pipeDoor", "Door");
+				Trigger("pipeDoor2", "Door2");
+				Trigger("boxShadow", "boxShadow");
 				for (int i = 1; i <= 2; i++)
 				{
 					GameObject box = Prop("box" + i, "Box", -24 + i, typeof(Rigidbody));
@@ -89,6 +93,8 @@ public partial class Host
 			if (robotAnimations[i] != null) robots[i].AddComponent(robotAnimations[i]);
 			Set(robots[i].GetComponent(robotScripts[i]), "signal", signal);
 			Set(robots[i].GetComponent(robotScripts[i]), "ExlosionPrefab", explosion);
+			if (i == 0) Set(robots[i].GetComponent<Player>(), "speedModifier", 2f); // the scene's boost: twice the speed
+			if (i == 1) Set(robots[i].GetComponent<Player2>(), "boostTime", 1f); // the scene's hover: one second up
 		}
 		if (count >= 3)
 		{
@@ -98,7 +104,7 @@ public partial class Host
 			m.m_Radius = 5;
 			m.m_Force = 10;
 			m.m_MagneticLayers = 1 << 8;
-			GameObject metal = Bare("metal", null, at.x + 6, at.y + 6, 0, typeof(Collider), typeof(Rigidbody), typeof(AudioSource), typeof(MagnetPlaySound));
+			GameObject metal = Bare("metal", null, at.x + 6, at.y + 6, -8, typeof(Collider), typeof(Rigidbody), typeof(AudioSource), typeof(MagnetPlaySound));
 			metal.layer = 8;
 			metal.collider.isTrigger = true;
 			metal.rigidbody.useGravity = false;
