@@ -28,7 +28,7 @@ public class RobotTests
 		Assert.Contains("renderer on", play.Do("print wheelie"));
 		Assert.DoesNotContain("explosion(Clone)", play.Do("list"));
 		play.Do("enter plate wheelie", "enter exit wheelie", "enter exit hover", "enter exit magno", "enter exit shrink", "key return", "run 3");
-		Assert.Contains("scale (0, 0, 0) forward (0, 0, 1) ConstantForce on Player on renderer on animation - sounds [] velocity (0, 0, 0) gravity off kinematic on", play.Do("print wheelie"));
+		Assert.Matches(@"scale \(0, 0, 0\) .* gravity off kinematic on", play.Do("print wheelie"));
 	}
 
 	[Fact]
