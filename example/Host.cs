@@ -81,6 +81,7 @@ public partial class Host
 			if (type == null || !typeof(MonoBehaviour).IsAssignableFrom(type)) throw new ArgumentException("no script " + script);
 		}
 		GameObject go = Body(name, tag == "-" ? null : tag);
+		if (type != null && type.GetFields().Any(f => f.FieldType == typeof(CharacterController))) go.AddComponent<CharacterController>(); // the controller its Start looks up
 		if (type != null) go.AddComponent(type);
 		Fill();
 		return "";
@@ -98,6 +99,7 @@ public partial class Host
 		foreach (Behaviour b in go.GetComponents<Behaviour>().Where(b => !(b is AudioSource) && !(b is Animation)))
 			s.Append(' ').Append(b.GetType().Name).Append(' ').Append(On(b.enabled));
 		if (go.renderer != null) s.Append(" renderer ").Append(On(go.renderer.enabled));
+		if (go.renderer != null && (go.renderer.material.mainTextureOffset.x != 0 || go.renderer.material.mainTextureOffset.y != 0)) s.Append(" offset ").Append(go.renderer.material.mainTextureOffset);
 		Texture texture;
 		if (go.renderer != null && go.renderer.material.textures.TryGetValue("_MainTex", out texture)) s.Append(" texture ").Append(texture == null ? "-" : texture.name);
 		if (go.animation != null) s.Append(" animation ").Append(go.animation.playing ?? "-");
