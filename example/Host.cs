@@ -98,10 +98,15 @@ public partial class Host
 		s.Append(" forward ").Append(V(go.transform.forward));
 		foreach (Behaviour b in go.GetComponents<Behaviour>().Where(b => !(b is AudioSource) && !(b is Animation)))
 			s.Append(' ').Append(b.GetType().Name).Append(' ').Append(On(b.enabled));
-		if (go.renderer != null) s.Append(" renderer ").Append(On(go.renderer.enabled));
-		if (go.renderer != null && (go.renderer.material.mainTextureOffset.x != 0 || go.renderer.material.mainTextureOffset.y != 0)) s.Append(" offset ").Append(go.renderer.material.mainTextureOffset);
-		Texture texture;
-		if (go.renderer != null && go.renderer.material.textures.TryGetValue("_MainTex", out texture)) s.Append(" texture ").Append(texture == null ? "-" : texture.name);
+		Renderer renderer = go.GetComponent<Renderer>();
+		if (renderer != null)
+		{
+			s.Append(" renderer ").Append(On(renderer.enabled));
+			Vector2 offset = renderer.material.mainTextureOffset;
+			if (offset.x != 0 || offset.y != 0) s.Append(" offset ").Append(offset);
+			Texture texture;
+			if (renderer.material.textures.TryGetValue("_MainTex", out texture)) s.Append(" texture ").Append(texture == null ? "-" : texture.name);
+		}
 		if (go.animation != null) s.Append(" animation ").Append(go.animation.playing ?? "-");
 		AudioSource audio = go.GetComponent<AudioSource>();
 		if (audio != null)
