@@ -37,8 +37,8 @@ public partial class Host
 				case "release": Engine.Release(a[1]); return "";
 				case "axis": Engine.Axis(a[1], Num(a[2])); return "";
 				case "click": Engine.Click(Num(a[1]), Num(a[2])); return "";
-				case "enter": Engine.Trigger(Find(a[1]), Find(a[2]), true); return "";
-				case "leave": Engine.Trigger(Find(a[1]), Find(a[2]), false); return "";
+				case "enter": Engine.Trigger(Touching(a[1]), Touching(a[2]), true); return "";
+				case "leave": Engine.Trigger(Touching(a[1]), Touching(a[2]), false); return "";
 				case "hit": Engine.Collide(Find(a[1]), Find(a[2])); return "";
 				case "pos": Find(a[1]).transform.position = new Vector3(Num(a[2]), Num(a[3]), Num(a[4])); return "";
 				case "run":
@@ -69,6 +69,13 @@ public partial class Host
 	{
 		GameObject go = Engine.Objects.FirstOrDefault(o => o.name == name);
 		if (go == null) throw new ArgumentException("no object " + name);
+		return go;
+	}
+
+	static GameObject Touching(string name)
+	{
+		GameObject go = Find(name);
+		if (go.collider == null) throw new ArgumentException(name + " has no collider");
 		return go;
 	}
 
