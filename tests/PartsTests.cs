@@ -31,8 +31,13 @@ public class PartsTests
 	}
 
 	[Fact]
-	public void TransitionCameraHandsOverOnlyOnArrivalWithTheEventCameraOff()
+	public void TransitionCameraHandsOverOnlyOnArrivalWithTheEventCameraOffAndTheRobotAlive()
 	{
+		var dead = new Play(9, "run 6", "enter stompHead wheelie", "enter stompShadow wheelie", "run 0.02", "leave stompShadow wheelie", "pos signal -30 10 0", "run 1.5");
+		Assert.True(Win.IsDead);
+		Assert.Contains("trans position (27, -11.6, -15) scale (1, 1, 1) forward (0, 0, 1) Camera on", dead.Do("print trans"));
+		dead.Do("run 1.5");
+		Assert.Contains("Camera off", dead.Do("print trans"));
 		var play = new Play(9, "run 6", "key 2", "run 0.04");
 		Win.eCamera.enabled = true;
 		play.Do("run 1");
