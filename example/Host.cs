@@ -58,7 +58,8 @@ public partial class Host
 
 	static float Num(string s) { return float.Parse(s, C); }
 
-	static int Scene(string s)
+	/// <summary>A build index the host has a scene for.</summary>
+	public static int Scene(string s)
 	{
 		int n = int.Parse(s, C);
 		if (n < 0 || n > 10) throw new ArgumentException("no scene " + s);

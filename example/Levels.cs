@@ -79,12 +79,10 @@ public partial class Host
 	/// <summary>The parts every level has: robots 1 to count on the ground, the exit pad with the controller, the HUD, the cameras, the signal and the hazards.</summary>
 	void Tutorial(int count, Vector3 at, Type controller, Type follow, Type trans, Type events, Type intro, params string[] eventTargets)
 	{
-		Vector3 p;
 		GameObject ground = Bare("ground", null, at.x, at.y - 1, 0, typeof(Collider));
 		ground.transform.localScale = new Vector3(400, 1, 20);
 		GameObject signal = Bare("signal", null, at.x, at.y + 6, -10, typeof(Renderer), typeof(AudioSource), typeof(signalScript));
-		GameObject explosion = Bare("explosion", null, 0, 0, 0, typeof(ParticleSystem), typeof(AutoDestructParticleSystem));
-		Engine.Remove(explosion); // a prefab: only its clones are in the scene
+		GameObject explosion = Prefab("explosion", null, typeof(ParticleSystem), typeof(AutoDestructParticleSystem));
 		GameObject[] robots = new GameObject[count];
 		for (int i = 0; i < count; i++)
 		{
@@ -138,7 +136,7 @@ public partial class Host
 		Waypoints(marker, at + new Vector3(-8, 8, 0), new Vector3(3, 0.5f, 0), Numbered("Target", 6));
 
 		Prop("light", null, at.x + 32, typeof(Renderer), typeof(LightColourChange));
-		p = at + new Vector3(40, 0, 0);
+		Vector3 p = at + new Vector3(40, 0, 0);
 		Bare("stompHead", "Stomp", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
 		Bare("stompShadow", "Stomp Shadow", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
 		Bare("crusher", "crush", p.x, p.y, p.z, typeof(Collider)).collider.isTrigger = true;
@@ -163,6 +161,14 @@ public partial class Host
 			lever.collider.isTrigger = true;
 			Set(lever.GetComponent(script), "SwitchNu", i);
 		}
+	}
+
+	/// <summary>A prefab: an object that the scripts clone, itself kept out of the scene.</summary>
+	static GameObject Prefab(string name, string tag, params Type[] components)
+	{
+		GameObject go = Bare(name, tag, 0, 0, 0, components);
+		Engine.Remove(go);
+		return go;
 	}
 
 	/// <summary>A trigger object, tagged or carrying a script.</summary>
@@ -212,11 +218,9 @@ public partial class Host
 		MonoBehaviour button = (MonoBehaviour)plate.GetComponent(script);
 		foreach (string colour in new[] { "red", "green" })
 		{
-			Set(button, "portal_emitter_" + colour, Bare("plate.portal_emitter_" + colour, colour, 0, 0, 0, typeof(Renderer)));
-			Set(button, "portal_light_" + colour, Bare("plate.portal_light_" + colour, colour, 0, 0, 0, typeof(Renderer)));
-			Set(button, colour + "_projector", Bare("plate." + colour + "_projector", colour, 0, 0, 0, typeof(Projector)));
+			Set(button, "portal_emitter_" + colour, Prefab("plate.portal_emitter_" + colour, colour, typeof(Renderer)));
+			Set(button, "portal_light_" + colour, Prefab("plate.portal_light_" + colour, colour, typeof(Renderer)));
+			Set(button, colour + "_projector", Prefab("plate." + colour + "_projector", colour, typeof(Projector)));
 		}
-		foreach (string prefab in new[] { "red", "green" }.SelectMany(c => new[] { "portal_emitter_", "portal_light_", "" }.Select(k => k == "" ? "plate." + c + "_projector" : "plate." + k + c)))
-			Engine.Remove(Find(prefab)); // prefabs: only their clones are in the scene
 	}
 }

@@ -6,13 +6,14 @@ public static class Program
 {
 	public static void Main(string[] args)
 	{
-		int scene;
-		if (args.Length > 0 && (!int.TryParse(args[0], out scene) || scene < 0 || scene > 10))
+		int scene = 0;
+		try { if (args.Length > 0) scene = Host.Scene(args[0]); }
+		catch (Exception e) when (e is FormatException || e is ArgumentException)
 		{
 			Console.Error.WriteLine("error: no scene " + args[0] + "; the scenes are 0 to 10");
 			Environment.Exit(1);
 		}
-		Host host = new Host(args.Length > 0 ? int.Parse(args[0]) : 0);
+		Host host = new Host(scene);
 		string line;
 		while (!host.Quit && (line = Console.ReadLine()) != null)
 		{

@@ -39,10 +39,15 @@ namespace UnityEngine
 
 		public static void Remove(GameObject go) { Objects.Remove(go); }
 
-		static IEnumerable<MonoBehaviour> Scripts(bool enabledOnly)
+		static List<MonoBehaviour> Scripts()
 		{
-			return Objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
-				.Where(b => (!enabledOnly || b.enabled)).ToList();
+			return Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+		}
+
+		/// <summary>Sends the message to each script that is still in the scene and enabled when its turn comes.</summary>
+		static void Each(string message)
+		{
+			foreach (MonoBehaviour b in Scripts()) if (Alive(b) && b.enabled) Send(b, message);
 		}
 
 		static bool Alive(Component c) { return Objects.Contains(c.gameObject); }
@@ -81,21 +86,21 @@ namespace UnityEngine
 			Time.deltaTime = Step * Time.timeScale;
 			Time.time += Time.deltaTime;
 
-			foreach (MonoBehaviour b in Scripts(true).Where(b => !b.started))
+			foreach (MonoBehaviour b in Scripts().Where(b => b.enabled && !b.started))
 			{
 				b.started = true;
 				IEnumerator routine = Send(b, "Start") as IEnumerator;
 				if (routine != null) b.StartCoroutine(routine);
 			}
 			if (Time.timeScale > 0)
-				foreach (MonoBehaviour b in Scripts(true)) if (Alive(b) && b.enabled) Send(b, "FixedUpdate");
-			foreach (MonoBehaviour b in Scripts(true)) if (Alive(b) && b.enabled) Send(b, "Update");
-			foreach (MonoBehaviour b in Scripts(false))
+				Each("FixedUpdate");
+			Each("Update");
+			foreach (MonoBehaviour b in Scripts())
 				foreach (Coroutine c in b.coroutines.ToList())
 					if (Alive(b) && c.resumeFrame <= frame && Time.time >= c.resumeAt - 1e-4f && !Advance(c)) b.coroutines.Remove(c);
-			foreach (MonoBehaviour b in Scripts(true)) if (Alive(b) && b.enabled) Send(b, "LateUpdate");
+			Each("LateUpdate");
 			GUI.drawn.Clear();
-			foreach (MonoBehaviour b in Scripts(true)) if (Alive(b) && b.enabled) Send(b, "OnGUI");
+			Each("OnGUI");
 			GUI.click = null;
 			if (Application.requested != null && !Application.quit) Load(Application.requested.Value);
 		}
