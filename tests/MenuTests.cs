@@ -58,6 +58,9 @@ public class MenuTests
 		int area4 = seen.IndexOf("(66.257,"), back = seen.IndexOf("(24.457,"), area1 = seen.IndexOf("(3.357,");
 		Assert.True(area4 > 0 && back > area4 && area1 > back, string.Join(" ", seen));
 		Assert.Equal("(3.357,", seen[area1 + 3]);
+		play = new Play(0, "run 0.02");
+		Engine.Objects.Find(o => o.name == "menu").GetComponent<Main_Menus>().transitionSpeed = 1; // the script's own speed
+		Assert.Contains("position (24.558, 0, -10)", play.Do("run 28", "print menu"));
 	}
 
 	[Fact]
@@ -195,6 +198,17 @@ public class MenuTests
 		Assert.StartsWith("scene " + level, play.Do("state"));
 		play = new Play(comic, "run 1", "key return", "run 0.02");
 		Assert.StartsWith("scene " + level, play.Do("state"));
+	}
+
+	[Fact]
+	public void ComicStagesRunOneAtATime()
+	{
+		foreach (int comic in new[] { 1, 3 })
+		{
+			var play = new Play(comic, "run 7.5");
+			string shown = play.Do("print camera"); // the first bubble's stage, after a longer pan and a shorter one
+			Assert.Equal(shown, play.Do("run 1.4", "print camera"));
+		}
 	}
 
 	[Fact]

@@ -64,6 +64,17 @@ public class PartsTests
 	}
 
 	[Fact]
+	public void EventCamerasHandBackWhenTheSignalIsOutsideTheirBounds()
+	{
+		var play = new Play(6, "run 10", "enter lever1 wheelie", "key return", "run 0.5", "pos signal 5 8 -10", "run 4");
+		Assert.Contains("Camera off", play.Do("print event"));
+		Assert.Contains("Camera on", play.Do("print follow"));
+		play = new Play(8, "run 12", "enter shrinkDrop wheelie", "run 4", "enter lever1 wheelie", "key return", "run 0.5", "pos signal -100 5 -10", "run 9");
+		Assert.Contains("Camera off", play.Do("print event"));
+		Assert.Contains("Camera on", play.Do("print follow"));
+	}
+
+	[Fact]
 	public void SignalHandsOverOnArrivalFollowsAndFindsTheWarp()
 	{
 		var play = new Play(9, "run 0.2");

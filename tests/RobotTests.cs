@@ -86,6 +86,12 @@ public class RobotTests
 		play = new Play(8, "run 12", "enter crusher wheelie", "run 0.02", "leave crusher wheelie");
 		Assert.Contains("wheelie position (-96.535, -7.344, -4) scale (1, 1, 1) forward (0, 0, 1) ConstantForce on Player on renderer off", play.Do("print wheelie"));
 		Assert.Equal(1, ShrinkTuteWin.killCount);
+		play = Level5();
+		foreach (string robot in new[] { "wheelie", "hover", "magno", "shrink" }) play.Do("enter stompHead " + robot, "enter stompShadow " + robot, "run 0.1");
+		Assert.Equal(4, Win.killCount);
+		play = new Play(8, "run 12", "enter shrinkDrop wheelie", "run 4");
+		foreach (string robot in new[] { "wheelie", "hover", "magno", "shrink" }) play.Do("enter crusher " + robot, "enter stompHead " + robot, "enter stompShadow " + robot, "run 0.1");
+		Assert.Equal(4, ShrinkTuteWin.killCount);
 	}
 
 	[Fact]

@@ -74,7 +74,7 @@ public class Camera_event : MonoBehaviour
 		}
 		// Exact float equality works because MoveTowards returns the target exactly once within
 		// one step, but a target outside the clamp bounds is never reached and IsTarget stays
-		// unset.
+		// unset; the player target is compared with its point clamped to the bounds.
 		if(transform.position.x == doorTarget.transform.position.x && transform.position.y == doorTarget.transform.position.y)
 		{
 	      	IsTarget = true; 
@@ -95,9 +95,9 @@ public class Camera_event : MonoBehaviour
 		{
 	      	IsTarget = true; 
 		}
-		else if(transform.position.x == target1.transform.position.x)
+		else if(transform.position.x == Mathf.Clamp(target1.transform.position.x, -34f, 34f))
 		{
-			if(transform.position.y == target1.transform.position.y)
+			if(transform.position.y == Mathf.Clamp(target1.transform.position.y, -11.6f, 10.4f))
 			{
 				// Handing back to the player camera happens only while the transition camera is
 				// off.

@@ -92,12 +92,12 @@ public class Camera_event_Hover : MonoBehaviour
 		      	IsTarget = true; 
 			}
 		}
-		if(transform.position.x == target1.transform.position.x)
+		if(transform.position.x == Mathf.Clamp(target1.transform.position.x, 3.8372f, 72.54039f))
 		{
-			if(transform.position.y == target1.transform.position.y)
+			if(transform.position.y == Mathf.Clamp(target1.transform.position.y, -1.144838f, 13.20685f))
 			{
-				// Control returns to the player camera only once the camera is exactly on target1
-				// and the transition camera is disabled.
+				// Control returns to the player camera only once the camera is exactly on target1,
+				// clamped to the bounds, and the transition camera is disabled.
 				if(Hover_tute_win.transCamera.enabled==false)
 				{
 					Hover_tute_win.eCamera.enabled = false;

@@ -50,7 +50,8 @@ public class Camera_event_magno : MonoBehaviour
         	CameraTargeted();
 		}
 		// Only the first matching target in this chain sets IsTarget. Positions are compared
-		// exactly, which works because MoveTowards lands exactly on its goal.
+		// exactly, which works because MoveTowards lands exactly on its goal; the player target is
+		// compared with its point clamped to the bounds, where the camera stops.
 		if(transform.position.x == doorTarget.transform.position.x && transform.position.y == doorTarget.transform.position.y)
 		{
 	      	IsTarget = true; 
@@ -63,9 +64,9 @@ public class Camera_event_magno : MonoBehaviour
 		{
 	      	IsTarget = true; 
 		}
-		else if(transform.position.x == target1.transform.position.x)
+		else if(transform.position.x == Mathf.Clamp(target1.transform.position.x, left, right))
 		{
-			if(transform.position.y == target1.transform.position.y)
+			if(transform.position.y == Mathf.Clamp(target1.transform.position.y, bottom, top))
 			{
 				if(MagnoTuteWin.transCamera.enabled==false)
 				{

@@ -70,7 +70,7 @@ public class Camera_event_shrink : MonoBehaviour
         	CameraTargeted();
 		}
 		// A target lying outside the bounds can never be matched exactly, so IsTarget would not be
-		// set for it.
+		// set for it; the player target is compared with its point clamped to the bounds.
 		if(transform.position.x == pipeTarget.transform.position.x && transform.position.y == pipeTarget.transform.position.y)
 		{
 	      	IsTarget = true; 
@@ -91,9 +91,9 @@ public class Camera_event_shrink : MonoBehaviour
 		{
 	      	IsTarget = true; 
 		}
-		else if(transform.position.x == target1.transform.position.x)
+		else if(transform.position.x == Mathf.Clamp(target1.transform.position.x, left, right))
 		{
-			if(transform.position.y == target1.transform.position.y)
+			if(transform.position.y == Mathf.Clamp(target1.transform.position.y, bottom, top))
 			{
 				// The event camera is enabled and eCamera disabled only while
 				// ShrinkTuteWin.transCamera is off; this re-runs every frame the camera rests on

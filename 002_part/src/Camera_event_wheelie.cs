@@ -42,7 +42,7 @@ public class Camera_event_wheelie : MonoBehaviour
 		{
 	      	IsTarget = true; 
 		}
-		else if(transform.position.x == target1.transform.position.x && transform.position.y == target1.transform.position.y)
+		else if(transform.position.x == Mathf.Clamp(target1.transform.position.x, left, right) && transform.position.y == Mathf.Clamp(target1.transform.position.y, bottom, top))
 		{
 			WheelieTuteWin.eCamera .enabled = false;
       		WheelieTuteWin.eventCamera.enabled = true;

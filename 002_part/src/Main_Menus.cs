@@ -18,8 +18,8 @@ using System.Collections;
 	/// </summary>
 	private  int onLevel = 1; //Saves what level the player last played.
 	/// <summary>
-	/// Guards Update from starting a new pan coroutine while one is moving the camera, but it only
-	/// turns true after the coroutine's wait has ended.
+	/// Guards Update from starting a new pan coroutine while one waits or moves the camera; it turns
+	/// true as the coroutine starts and false once the camera reaches the stop.
 	/// </summary>
 	public bool transitionActive = false; //logic used to lock a players actions while viewing other realms.
 	/// <summary>
@@ -30,7 +30,7 @@ using System.Collections;
 	public bool transitionForward = true; //checks if the camera is moving forward.
 	public bool showMainMenu = true;
 	/// <summary>
-	/// Seconds each coroutine waits before it moves the camera a single step.
+	/// Seconds each coroutine waits before it moves the camera to the next stop.
 	/// </summary>
 	public int waitTime = 5; //real time the player has to view a realm.
 	public float transitionSpeed = 1f; //speed in which the camera moves.
@@ -148,8 +148,8 @@ void Start()
 }
 	
 /// <summary>
-/// Starts a coroutine each frame until transitionActive is set, so several coroutines can wait at
-/// once; each one that runs moves the camera by one frame's step.
+/// Starts the pan coroutine of the current area when none is running; transitionActive is set as
+/// it starts, so only one coroutine waits and moves the camera at a time.
 /// </summary>
 void Update()
 {
@@ -177,7 +177,7 @@ void Update()
 		StartCoroutine(Area3Back()); //camera moves from realm 3 back to realm 2.
 	}
 	// Area 4 has no direction check: it always sets backward and starts the return pan.
-	if(currentarea == 4) //if currentarea = 4
+	if(currentarea == 4 && transitionActive == false) //if currentarea = 4 and transition is not active
 	{
 		transitionForward = false; //camera cannot move forward
 		StartCoroutine(Area4()); //camera moves from realm 4 to realm 3.
@@ -185,12 +185,13 @@ void Update()
 }
 
 /// <summary>
-/// Each area coroutine waits waitTime seconds, then moves every camera tagged MainCamera by a
-/// single step toward its stop x and changes currentarea once that x is reached. Stops: 3.457139,
+/// Each area coroutine waits waitTime seconds, then moves every camera tagged MainCamera a step
+/// each frame toward its stop x and changes currentarea once that x is reached. Stops: 3.457139,
 /// 24.55421, 45.37231, 66.21339.
 /// </summary>
 IEnumerator Area1()
 {
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -201,14 +202,15 @@ IEnumerator Area1()
 		
 		// The step is transform.right * deltaTime * transitionSpeed, so at 60 fps and speed 1 each
 		// call moves about 0.0167 units.
-		if(tags[i].transform.position.x < 24.55421) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x < 24.55421) //while the camera has not reached the point in the x coordinate
 		{
 			// Translate works in the camera's local space but uses this object's right vector, so
 			// the pan follows this object's facing.
 			tags[i].transform.Translate(transform.right * Time.deltaTime * transitionSpeed); //camera moves on the right.
+			yield return null; //the next step comes in the next frame.
 		}
 			
-		// Checked after the move, so the same step that crosses the stop also changes the area.
+		// Checked once the camera has reached the stop, which then changes the area.
 		if(tags[i].transform.position.x >= 24.55421) //if camera is further than the certain point then
 		{
 			currentarea = 2; //realm becomes currentarea 2
@@ -223,6 +225,7 @@ IEnumerator Area1()
 IEnumerator Area2()
 {
 	
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -231,9 +234,10 @@ IEnumerator Area2()
 	{
 		transitionActive = true; //transition active becomes true;
 		
-		if(tags[i].transform.position.x < 45.37231) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x < 45.37231) //while the camera has not reached the point in the x coordinate
 		{
 			tags[i].transform.Translate(transform.right * Time.deltaTime * transitionSpeed); //camera moves on the right.
+			yield return null; //the next step comes in the next frame.
 		}
 			
 		if(tags[i].transform.position.x >= 45.37231) //if camera is further than the certain point then
@@ -250,6 +254,7 @@ IEnumerator Area2()
 IEnumerator Area3()
 {
 	
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -258,9 +263,10 @@ IEnumerator Area3()
 	{
 		transitionActive = true; //transition active becomes true;
 		
-		if(tags[i].transform.position.x < 66.21339) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x < 66.21339) //while the camera has not reached the point in the x coordinate
 		{
 			tags[i].transform.Translate(transform.right * Time.deltaTime * transitionSpeed); //camera moves on the right.
+			yield return null; //the next step comes in the next frame.
 		}
 			
 		if(tags[i].transform.position.x >= 66.21339) //if camera is further than the certain point then
@@ -277,6 +283,7 @@ IEnumerator Area3()
 IEnumerator Area4()
 {
 	
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits.
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -287,9 +294,10 @@ IEnumerator Area4()
 		
 		// Moving back to the area 3 stop puts currentarea at 3, and Update then sends Area3Back
 		// because transitionForward is false.
-		if(tags[i].transform.position.x > 45.37231) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x > 45.37231) //while the camera has not reached the point in the x coordinate
 		{
 			tags[i].transform.Translate(transform.right * -1 * Time.deltaTime * transitionSpeed); //camera moves back.
+			yield return null; //the next step comes in the next frame.
 		}
 			
 		if(tags[i].transform.position.x <= 45.37231) //if the camera is not past the certain point then
@@ -306,6 +314,7 @@ IEnumerator Area4()
 IEnumerator Area3Back()
 {
 	
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits.
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -314,9 +323,10 @@ IEnumerator Area3Back()
 	{
 		transitionActive = true; //transition active becomes true;
 		
-		if(tags[i].transform.position.x > 24.55421) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x > 24.55421) //while the camera has not reached the point in the x coordinate
 		{
 			tags[i].transform.Translate(transform.right * -1 * Time.deltaTime * transitionSpeed); //camera moves back.
+			yield return null; //the next step comes in the next frame.
 		}
 			
 		if(tags[i].transform.position.x <= 24.55421) //if the camera is not past the certain point then
@@ -333,6 +343,7 @@ IEnumerator Area3Back()
 IEnumerator Area2Back()
 {
 	
+	transitionActive = true; //transition active becomes true, so Update starts no other pan.
 	yield return new  WaitForSeconds(waitTime); //waits.
 	
 	GameObject[] tags = GameObject.FindGameObjectsWithTag("MainCamera"); //finds camera based on tags.
@@ -341,9 +352,10 @@ IEnumerator Area2Back()
 	{
 		transitionActive = true; //transition active becomes true;
 		
-		if(tags[i].transform.position.x > 3.457139) //if the camera is at a certiain point in the x coordinate then
+		while(tags[i].transform.position.x > 3.457139) //while the camera has not reached the point in the x coordinate
 		{
 			tags[i].transform.Translate(transform.right * -1 * Time.deltaTime * transitionSpeed); //camera moves back.
+			yield return null; //the next step comes in the next frame.
 		}
 			
 		if(tags[i].transform.position.x <= 3.457139) //if the camera is not past the certain point then

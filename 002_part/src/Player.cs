@@ -15,8 +15,8 @@ public class Player : MonoBehaviour
     /// </summary>
     public static bool IsSpeed;
     /// <summary>
-    /// Kill1 and Kill2 are set by trigger enter and cleared by trigger exit; death needs both the
-    /// stomp and its shadow overlapping at once.
+    /// Kill1 and Kill2 are set by trigger enter and cleared by trigger exit or by the death they
+    /// cause; death needs both the stomp and its shadow overlapping at once.
     /// </summary>
     public bool Kill1;
     public bool Kill2;
@@ -82,11 +82,11 @@ public class Player : MonoBehaviour
 
         if (Win.IsCurrent == 1 || Win.IsCurrent == 2 || Win.IsCurrent == 3 || Win.IsCurrent == 4) //check if true btwn 1-4
         { 
-                // This is checked every frame while both flags stay true, so the kill count rises
-                // and a new deathTime coroutine starts on each of those frames until a trigger
-                // exit clears a flag or the respawn moves the player out.
+                // The flags are cleared as the death is counted, so one contact counts once even
+                // before the trigger exits arrive.
                 if (Kill1 && Kill2) //player dies if both true
                 {
+                    Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                     Win.playerActive = false;
                     Win.IsDead = true;
                     Win.killCount++;
@@ -98,16 +98,18 @@ public class Player : MonoBehaviour
         {
             if (Kill1 && Kill2) //player dies if both are true
             {
+                Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                 WheelieTuteWin.playerActive = false;
                 WheelieTuteWin.IsDead = true;
                 WheelieTuteWin.killCount++;
 
                 StartCoroutine(deathTime2());
             }
-            // Crushing is checked independently of the stomp pair. If Kill3 and both stomp flags
-            // are true in the same frame, the death is counted twice.
+            // Crushing is checked after the stomp pair, which clears Kill3 too, so a crush and a
+            // stomp in the same frame count one death.
             if (Kill3) //player dies if crushed
             {
+                Kill1 = Kill2 = Kill3 = false;
                 WheelieTuteWin.playerActive = false;
                 WheelieTuteWin.IsDead = true;
                 WheelieTuteWin.killCount++;
@@ -119,6 +121,7 @@ public class Player : MonoBehaviour
         { 
                 if (Kill1 && Kill2) //if both are true
                 {
+                    Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                     Hover_tute_win.playerActive = false; //stops the player moving
                     Hover_tute_win.IsDead = true; //the player is dead
                     Hover_tute_win.killCount++; //adds kill count
@@ -130,6 +133,7 @@ public class Player : MonoBehaviour
         { 
                 if (Kill1 && Kill2)
                 {
+                    Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                     ShrinkTuteWin.playerActive = false;
                     ShrinkTuteWin.IsDead = true;
                     ShrinkTuteWin.killCount++;
@@ -138,6 +142,7 @@ public class Player : MonoBehaviour
                 }
                 if (Kill3)
                 {
+                    Kill1 = Kill2 = Kill3 = false;
                     ShrinkTuteWin.playerActive = false;
                     ShrinkTuteWin.IsDead = true;
                     ShrinkTuteWin.killCount++;

@@ -76,10 +76,10 @@ public class Player2 : MonoBehaviour
 
         if (Win.IsCurrent == 1 || Win.IsCurrent == 2 || Win.IsCurrent == 3 || Win.IsCurrent == 4) //if in level 1-4
         { 
-                // This re-fires every frame while both flags hold, so the count increments and a
-                // coroutine starts on each of those frames.
+                // The flags are cleared as the death is counted, so one contact counts once.
                 if (Kill1 && Kill2) //player dies if both bools are true
                 {
+                    Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                     Win.playerActive = false;
                     Win.IsDead = true;
                     Win.killCount++;
@@ -92,6 +92,7 @@ public class Player2 : MonoBehaviour
         { 
                 if (Kill1 && Kill2) //player dies if both bools are true
                 {
+                    Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                     Hover_tute_win.playerActive = false;
                     Hover_tute_win.IsDead = true;
                     Hover_tute_win.killCount++;
@@ -105,15 +106,18 @@ public class Player2 : MonoBehaviour
         {
             if (Kill1 && Kill2) //player dies if both true
             {
+                Kill1 = Kill2 = Kill3 = false; //counted once, until the next trigger enter
                 ShrinkTuteWin.playerActive = false;
                 ShrinkTuteWin.IsDead = true;
                 ShrinkTuteWin.killCount++;
 
                 StartCoroutine(deathTime2());
             }
-            // Independent of the stomp check; both can trigger in one frame.
+            // After the stomp check, which clears Kill3 too, so a crush and a stomp in one frame
+            // count one death.
             if (Kill3) //player dies if crushed
             {
+                Kill1 = Kill2 = Kill3 = false;
                 ShrinkTuteWin.playerActive = false;
                 ShrinkTuteWin.IsDead = true;
                 ShrinkTuteWin.killCount++;

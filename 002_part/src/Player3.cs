@@ -65,10 +65,10 @@ public class Player3 : MonoBehaviour {
 
 
 		if(Win.IsCurrent == 1 || Win.IsCurrent==2 || Win.IsCurrent==3 || Win.IsCurrent==4){
-			// Death needs both the Stomp and the Stomp Shadow trigger at once. The check runs
-			// every frame while both flags stay set, so killCount keeps rising and deathTime
-			// restarts until an exit clears a flag.
+			// Death needs both the Stomp and the Stomp Shadow trigger at once. The flags are
+			// cleared as the death is counted, so one contact counts once.
 			if(Kill1 && Kill2){
+				Kill1 = Kill2 = Kill3 = false;
 				Win.playerActive=false;
 				Win.IsDead=true;
 				Win.killCount++;
@@ -78,6 +78,7 @@ public class Player3 : MonoBehaviour {
 
 		if(ShrinkTuteWin.IsCurrent==1 || ShrinkTuteWin.IsCurrent==2|| ShrinkTuteWin.IsCurrent==3|| ShrinkTuteWin.IsCurrent==4){
 			if(Kill1 && Kill2){
+					Kill1 = Kill2 = Kill3 = false;
 					ShrinkTuteWin.playerActive=false;
 					ShrinkTuteWin.IsDead=true;
 					ShrinkTuteWin.killCount++;
@@ -86,6 +87,7 @@ public class Player3 : MonoBehaviour {
 
 			// A crush trigger kills on its own, but only under ShrinkTuteWin.
 			if(Kill3){
+				Kill1 = Kill2 = Kill3 = false;
 				ShrinkTuteWin.playerActive=false;
 				ShrinkTuteWin.IsDead=true;
 				ShrinkTuteWin.killCount++;

@@ -101,10 +101,11 @@ public class Player4 : MonoBehaviour {
 			
 		}
 
-		// Kill1 is set by either a Stomp or a platformKill trigger. Each kill check repeats every
-		// frame while its flags stay set.
+		// Kill1 is set by either a Stomp or a platformKill trigger. Each kill check clears its
+		// flags as it counts the death, so one contact counts once.
 		if(Win.IsCurrent == 1 || Win.IsCurrent==2 || Win.IsCurrent==3 || Win.IsCurrent==4){
 			if(Kill1 && Kill2){	
+				Kill1 = Kill2 = Kill3 = false;
 				Win.playerActive=false;
 				Win.IsDead=true;
 				Win.killCount++;
@@ -112,7 +113,7 @@ public class Player4 : MonoBehaviour {
 			}
 
 			// Touching both a Box and a boxShadow kills the character. The flags are cleared first
-			// so this branch fires once per contact, unlike the stomp branch above.
+			// so this branch fires once per contact, like the stomp branch above.
 			if(Death1 && Death2){
 				Death1=false;
 				Death2=false;
@@ -146,7 +147,7 @@ public class Player4 : MonoBehaviour {
 		// Under ShrinkTuteWin the respawn goes through deathTime2, not deathTime.
 		if(ShrinkTuteWin.IsCurrent==1 || ShrinkTuteWin.IsCurrent==2|| ShrinkTuteWin.IsCurrent==3|| ShrinkTuteWin.IsCurrent==4){
 			if(Kill1 && Kill2){
-				
+				Kill1 = Kill2 = Kill3 = false;
 				ShrinkTuteWin.playerActive=false;
 				
 				ShrinkTuteWin.IsDead=true;
@@ -156,6 +157,7 @@ public class Player4 : MonoBehaviour {
 				
 			}
 			if(Kill3){
+				Kill1 = Kill2 = Kill3 = false;
 				ShrinkTuteWin.playerActive=false;				
 				ShrinkTuteWin.IsDead=true;
 				ShrinkTuteWin.killCount++;

@@ -49,7 +49,8 @@ public class WheelieComicCamera : MonoBehaviour {
 	
 	/// <summary>
 	/// While a stage flag stays true, a new coroutine starts every frame, so each stage's move runs
-	/// once per frame and its flag handoff happens about its wait time after the stage began.
+	/// once per frame and its flag handoff happens about its wait time after the stage began; the
+	/// stage's later coroutines then find its flag cleared and end without a handoff.
 	/// </summary>
 	void Update () {
 		if(atStart == true) {
@@ -112,6 +113,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	/// </summary>
 	IEnumerator start() {
 		yield return new WaitForSeconds(3);
+		if(atStart == false) yield break;
 		atStart = false;
 		atTarget1 = true;
 	}
@@ -123,6 +125,7 @@ public class WheelieComicCamera : MonoBehaviour {
 		// Both SmoothStep ends are 9.5, so this always yields 9.5 and simply snaps the zoom in.
 		camera.orthographicSize = Mathf.SmoothStep(9.5f, 9.5f, speed * Time.time);
 		yield return new WaitForSeconds(3);
+		if(atTarget1 == false) yield break;
 		atTarget1 = false;
 		atTarget2 = true;
 	}
@@ -130,6 +133,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget2() {
 		transform.position = Vector3.Lerp(transform.position, target2.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(1);
+		if(atTarget2 == false) yield break;
 		atTarget2 = false;
 		show1 = true;
 	}
@@ -139,6 +143,7 @@ public class WheelieComicCamera : MonoBehaviour {
 		// so it stays visible.
 		speachBubble1.transform.position = new Vector3(speachBubble1.transform.position.x, speachBubble1.transform.position.y, -79.66484f);
 		yield return new WaitForSeconds(3);
+		if(show1 == false) yield break;
 		show1 = false;
 		atTarget3 = true;
 	}
@@ -146,6 +151,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget3() {
 		transform.position = Vector3.Lerp(transform.position, target3.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(1);
+		if(atTarget3 == false) yield break;
 		atTarget3 = false;
 		show2 = true;
 	}
@@ -153,6 +159,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator popUp2() {
 		speachBubble2.transform.position = new Vector3(speachBubble2.transform.position.x, speachBubble2.transform.position.y, -81.16653f);
 		yield return new WaitForSeconds(2);
+		if(show2 == false) yield break;
 		show2 = false;
 		atTarget4 = true;
 	}
@@ -160,6 +167,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget4() {
 		transform.position = Vector3.Lerp(transform.position, target4.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(2);
+		if(atTarget4 == false) yield break;
 		atTarget4 = false;
 		atTarget5 = true;
 	}
@@ -167,6 +175,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget5() {
 		transform.position = Vector3.Lerp(transform.position, target5.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(1);
+		if(atTarget5 == false) yield break;
 		atTarget5 = false;
 		show3 = true;
 	}
@@ -174,6 +183,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator popUp3() {
 		speachBubble3.transform.position = new Vector3(speachBubble3.transform.position.x, speachBubble3.transform.position.y, -79.66484f);
 		yield return new WaitForSeconds(2);
+		if(show3 == false) yield break;
 		show3 = false;
 		atTarget6 = true;
 	}
@@ -181,6 +191,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget6() {
 		transform.position = Vector3.Lerp(transform.position, target6.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(2);
+		if(atTarget6 == false) yield break;
 		atTarget6 = false;
 		atTarget7 = true;
 	}
@@ -190,6 +201,7 @@ public class WheelieComicCamera : MonoBehaviour {
 		// stages, which also pull z toward the target.
 		transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, target7.transform.position.x, speed * Time.deltaTime), Mathf.MoveTowards(transform.position.y, target7.transform.position.y, speed * Time.deltaTime), transform.position.z);
 		yield return new WaitForSeconds(2);
+		if(atTarget7 == false) yield break;
 		atTarget7 = false;
 		atTarget8 = true;
 	}
@@ -197,6 +209,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget8() {
 		transform.position = Vector3.Lerp(transform.position, target8.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(2);
+		if(atTarget8 == false) yield break;
 		atTarget8 = false;
 		atTarget9 = true;
 	}
@@ -204,6 +217,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget9() {
 		transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, target9.transform.position.x, speed * Time.deltaTime), Mathf.MoveTowards(transform.position.y, target9.transform.position.y, speed * Time.deltaTime), transform.position.z);
 		yield return new WaitForSeconds(2);
+		if(atTarget9 == false) yield break;
 		atTarget9 = false;
 		atTarget10 = true;
 	}
@@ -211,6 +225,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget10() {
 		transform.position = Vector3.Lerp(transform.position, target10.transform.position, speed * Time.deltaTime);
 		yield return new WaitForSeconds(2);
+		if(atTarget10 == false) yield break;
 		atTarget10 = false;
 		atTarget11 = true;
 	}
@@ -218,6 +233,7 @@ public class WheelieComicCamera : MonoBehaviour {
 	IEnumerator goTarget11() {
 		transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, target11.transform.position.x, speed * Time.deltaTime), Mathf.MoveTowards(transform.position.y, target11.transform.position.y, speed * Time.deltaTime), transform.position.z);
 		yield return new WaitForSeconds(2);
+		if(atTarget11 == false) yield break;
 		atTarget11 = false;
 		atFinished = true;
 	}	

@@ -43,7 +43,7 @@ public class hoverComicCamera : MonoBehaviour
     {
         // Each block starts a new coroutine every frame while its flag is set. Many overlap, and
         // each moves the camera one step before waiting. The stage ends when the first of them
-        // finishes its wait.
+        // finishes its wait; the others then find their flag cleared and end without a handoff.
         if (atStart == true)
         {
             StartCoroutine(start());
@@ -100,6 +100,7 @@ public class hoverComicCamera : MonoBehaviour
     {
      
         yield return new WaitForSeconds(3);
+        if(atStart == false) yield break;
 
         atStart = false;
         atTarget1 = true;
@@ -116,6 +117,7 @@ public class hoverComicCamera : MonoBehaviour
         camera.orthographicSize = Mathf.SmoothStep(9.5f, 9.5f, speed * Time.time);
 
         yield return new WaitForSeconds(3);
+        if(atTarget1 == false) yield break;
 
        
         atTarget1 = false;
@@ -128,6 +130,7 @@ public class hoverComicCamera : MonoBehaviour
         transform.position = Vector3.Lerp(transform.position, target2.transform.position, speed * Time.deltaTime);
 
         yield return new WaitForSeconds(1);
+        if(atTarget2 == false) yield break;
 
 
         atTarget2 = false;
@@ -141,6 +144,7 @@ public class hoverComicCamera : MonoBehaviour
         speachBubble1.transform.position = new Vector3(speachBubble1.transform.position.x, speachBubble1.transform.position.y, -79.66484f);
         
         yield return new WaitForSeconds(2);
+        if(show1 == false) yield break;
 
         show1 = false;
         atTarget3 = true;
@@ -153,6 +157,7 @@ public class hoverComicCamera : MonoBehaviour
         
 
         yield return new WaitForSeconds(2);
+        if(atTarget3 == false) yield break;
 
 
         atTarget3 = false;
@@ -167,6 +172,7 @@ public class hoverComicCamera : MonoBehaviour
 
 
         yield return new WaitForSeconds(2);
+        if(atTarget4 == false) yield break;
 
 
         atTarget4 = false;
@@ -179,6 +185,7 @@ public class hoverComicCamera : MonoBehaviour
 
 
         yield return new WaitForSeconds(2);
+        if(atTarget5 == false) yield break;
 
 
         atTarget5 = false;
@@ -193,6 +200,7 @@ public class hoverComicCamera : MonoBehaviour
 
         // Waits 3 seconds here, against 2 for the other panels.
         yield return new WaitForSeconds(3);
+        if(atTarget6 == false) yield break;
 
 
         atTarget6 = false;
@@ -205,6 +213,7 @@ public class hoverComicCamera : MonoBehaviour
 
 
         yield return new WaitForSeconds(2);
+        if(atTarget7 == false) yield break;
 
         atTarget7 = false;
         atFinished = true;

@@ -112,7 +112,9 @@ namespace UnityEngine
 			return current + Math.Sign(target - current) * maxDelta;
 		}
 
-		public static float Clamp01(float t) { return t < 0 ? 0 : t > 1 ? 1 : t; }
+		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
+
+		public static float Clamp01(float t) { return Clamp(t, 0, 1); }
 
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 
