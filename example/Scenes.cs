@@ -13,7 +13,7 @@ public partial class Host
 		switch (index)
 		{
 			case 0:
-				// The scene's pan speed: each area's pan is made of the steps of the coroutines started during its wait.
+				// The scene's pan speed: 5 units a second from one area's stop to the next.
 				Bare("menu", "MainCamera", 3.457139f, 0, -10, typeof(Camera), typeof(Main_Menus)).GetComponent<Main_Menus>().transitionSpeed = 5;
 				break;
 			case 1: Comic(typeof(WheelieComicCamera)); break;

@@ -109,6 +109,12 @@ public class PartsTests
 		Assert.False(Pressure_button.IsOn || Win.IsActive);
 		Assert.Contains("plate.portal_emitter_red(Clone)", play.Do("list"));
 		Assert.DoesNotContain("green(Clone)", play.Do("list"));
+		play = new Play(9, "run 1", "enter plate wheelie", "enter plate hover", "leave plate wheelie", "run 0.02");
+		Assert.True(Pressure_button.IsOn && Win.IsActive);
+		play = new Play(9, "run 1", "enter plate wheelie", "enter plate box1", "leave plate wheelie", "run 0.02");
+		Assert.True(Pressure_button.IsOn && Win.IsActive);
+		play.Do("leave plate box1", "run 0.02");
+		Assert.False(Pressure_button.IsOn || Win.IsActive);
 		play = new Play(6, "run 1", "enter plate wheelie", "enter plate hover", "leave plate wheelie", "run 0.02");
 		Assert.True(PressureButtonMagno.IsOn && MagnoTuteWin.IsActive);
 		play.Do("leave plate hover", "run 0.02");

@@ -8,6 +8,7 @@ public class Pressure_button : MonoBehaviour
 {
 	public static bool IsOn; 
 	public static bool BoxOn; 
+	private int robotsOn; //robots standing on the plate
 	public AudioClip buttonSound;
 	
 	public GameObject portal_emitter_red;
@@ -30,6 +31,7 @@ public class Pressure_button : MonoBehaviour
 		animation.Play("up");
 		BoxOn = false;
 		IsOn = false;
+		robotsOn = 0;
 	}
 	
 	// Update is called once per frame
@@ -38,10 +40,18 @@ public class Pressure_button : MonoBehaviour
 	}
 	void OnTriggerEnter (Collider otherObject)
 	{
-		// While the plate is already on, further entries change nothing, so a second robot does
-		// not replay the sound or spawn another green set.
+		if (otherObject.tag=="Player1"||otherObject.tag=="Player2"||otherObject.tag=="Player3"||otherObject.tag=="Player4")
+		{
+			robotsOn++;
+		}
+		// While the plate is already on, a second robot or a box does not replay the sound or
+		// spawn another green set; a box still marks that it holds the plate.
 		if (IsOn) 
 		{
+			if (otherObject.tag=="Box")
+			{
+				BoxOn = true;
+			}
 		}
 		else
 		{
@@ -70,13 +80,20 @@ public class Pressure_button : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// A box leaving always resets the plate, even if a robot still stands on it.
+	/// The plate resets when the box or a robot leaves and nothing else is left on it.
 	/// </summary>
 	void OnTriggerExit (Collider otherObject)
 	{
+		if (otherObject.tag=="Player1"||otherObject.tag=="Player2"||otherObject.tag=="Player3"||otherObject.tag=="Player4")
+		{
+			robotsOn--;
+		}
 		if (otherObject.tag=="Box")
 		{
 			BoxOn = false;
+		}
+		if (otherObject.tag=="Box" && robotsOn == 0)
+		{
 			IsOn = false;
 			Win.IsActive = false;
 			animation.Play("up");
@@ -85,8 +102,8 @@ public class Pressure_button : MonoBehaviour
 		}
 		if (otherObject.tag=="Player1"||otherObject.tag=="Player2"||otherObject.tag=="Player3"||otherObject.tag=="Player4")
 		{
-			// A robot leaving does nothing while the box holds the plate down.
-			if (!BoxOn)
+			// A robot leaving does nothing while the box or another robot holds the plate down.
+			if (!BoxOn && robotsOn == 0)
 			{
 				IsOn = false;
 				Win.IsActive = false;
