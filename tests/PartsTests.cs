@@ -191,6 +191,14 @@ public class PartsTests
 		Assert.Contains("cc position (0, 0.152, 0)", play.Do("print cc"));
 		play.Do("pos walker 0 5 0", "key space", "axis Horizontal 1", "run 0.1");
 		Assert.Contains("walker position (0.2, 5, 0) scale (1, 1, 1) forward (0, 0, 1) Movement on renderer on animation - sounds [] velocity (0, 1000, 0)", play.Do("print walker"));
+		play = new Play(10, "add ground -", "pos ground 0 -1 0", "add mover - Move", "add walker - Movement", "run 0.02");
+		foreach (string name in new[] { "mover", "walker" }) Find(name).transform.rotation = new UnityEngine.Quaternion(0, 0.7071068f, 0, 0.7071068f); // a quarter turn about y: their right is the world's -z
+		play.Do("axis Horizontal 1", "run 0.04");
+		Assert.Contains("mover position (0, 0, -0.4)", play.Do("print mover"));
+		Assert.Contains("walker position (0, 0, -0.4)", play.Do("print walker"));
+		Find("walker").transform.rotation = new UnityEngine.Quaternion(0, 0, 0.7071068f, 0.7071068f); // tilted a quarter about z: its up is the world's -x
+		play.Do("axis Horizontal 0", "pos walker -1 -1 0", "key space", "run 0.04");
+		Assert.Contains("velocity (-1000, 0, 0)", play.Do("print walker"));
 	}
 
 	[Fact]

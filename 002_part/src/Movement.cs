@@ -33,11 +33,11 @@ public class Movement : MonoBehaviour {
 		}
 		//controls player's jump.
 		if(Input.GetKeyUp("space") && grounded == true)
-			rigidbody.AddRelativeForce(transform.up * jumpForce, ForceMode.Impulse);//player can jump if he/she is on a platform.
+			rigidbody.AddForce(transform.up * jumpForce, ForceMode.Impulse);//player can jump if he/she is on a platform.
 		
-		// Translate moves in local space by vectors already built from local axes, so the player's
-		// own rotation is applied on top of that.
-		transform.Translate(forward + up);
+		// The vectors are already built from the player's own axes, so they are applied in world
+		// space.
+		transform.Translate(forward + up, Space.World);
 
 		}
 

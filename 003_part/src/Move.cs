@@ -10,8 +10,8 @@ public partial class Move : MonoBehaviour {
 		
 		// Scaling by frame time makes speed units per second regardless of frame rate; zero input
 		// skips the call.
-		if(hax!=0)transform.Translate(transform.right * hax * Time.deltaTime * speed);
-		if(hay!=0)transform.Translate(transform.up * hay * Time.deltaTime * speed);
+		if(hax!=0)transform.Translate(transform.right * hax * Time.deltaTime * speed, Space.World);
+		if(hay!=0)transform.Translate(transform.up * hay * Time.deltaTime * speed, Space.World);
 	}
 	public void Main() {}
 }

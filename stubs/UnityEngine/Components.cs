@@ -71,6 +71,8 @@ namespace UnityEngine
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
+	public enum Space { World, Self }
+
 	public class Rigidbody : Component
 	{
 		public float mass = 1;

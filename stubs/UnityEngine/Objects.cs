@@ -161,7 +161,9 @@ namespace UnityEngine
 			set { if (value != Vector3.zero) rotation = Quaternion.LookRotation(value); }
 		}
 
-		public void Translate(Vector3 v) { position = position + TransformDirection(v); }
+		public void Translate(Vector3 v) { Translate(v, Space.Self); }
+
+		public void Translate(Vector3 v, Space relativeTo) { position = position + (relativeTo == Space.World ? v : TransformDirection(v)); }
 
 		public Vector3 TransformDirection(Vector3 v) { return rotation * v; }
 
