@@ -157,6 +157,9 @@ public class PartsTests
 		Assert.Contains("platform3 position (32, 4.6, 0)", play.Do("run 0.1", "print platform3"));
 		Assert.Contains("platform3 position (32, 0, 0)", play.Do("run 0.92", "print platform3"));
 		Assert.Matches(@"platform3 position \(32, 0\.\d+, 0\)", play.Do("run 0.04", "print platform3"));
+		play = new Play(8, "run 12", "enter shrinkDrop wheelie", "run 4", "pos platform3.target2 40 2 0", "enter lever1 wheelie", "key return");
+		for (int frame = 0; frame < 300 && !play.Do("print platform3").Contains("(39.9, 1.9, 0)"); frame++) play.Do("run 0.02"); // reached (40, 2) and turned back
+		Assert.Contains("platform3 position (39.9, 1.9, 0)", play.Do("print platform3"));
 		play = new Play(10, "add swing - move_platform", "add a -", "add b -", "pos b 10 0 0");
 		Set(Find("swing"), "targetA", "a");
 		Set(Find("swing"), "targetB", "b");

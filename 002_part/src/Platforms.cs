@@ -17,14 +17,13 @@ public class Platforms : MonoBehaviour {//contols how platfroms work.
 	//initializes start occurance.
 	void Start ()
 	{
-		
+		atTarget1 = true; //heads for target 2 first, from wherever it is placed.
 	}
 	//called every frame.
 	void Update ()  
 	{
 		
-		// Both flags start false, so the platform does not move until its y is at or beyond one
-		// target.
+		// Start sets atTarget1, so the platform first heads for target2.
 		if(atTarget2) //if platform is at target 2 then
 		{
 			transform.position = new Vector3 (Mathf.MoveTowards(transform.position.x, target1.transform.position.x, speed * Time.deltaTime), Mathf.MoveTowards(transform.position.y, target1.transform.position.y, speed * Time.deltaTime), transform.position.z); //platform moves towards target1.
@@ -35,15 +34,15 @@ public class Platforms : MonoBehaviour {//contols how platfroms work.
 			transform.position = new Vector3 (Mathf.MoveTowards(transform.position.x, target2.transform.position.x, speed * Time.deltaTime), Mathf.MoveTowards(transform.position.y, target2.transform.position.y, speed * Time.deltaTime), transform.position.z); //platform moves towards target2.
 		}
 		
-		// Direction flips only on y, so target1 must be the lower point and target2 the higher; a
-		// purely horizontal route would not flip cleanly.
-		if(transform.position.y <= target1.transform.position.y) //if platform is at position y or lower then
+		// Direction flips once the platform stands on a target in both x and y; MoveTowards lands
+		// exactly on it.
+		if(transform.position.x == target1.transform.position.x && transform.position.y == target1.transform.position.y) //if platform is at target 1 then
 		{
 			atTarget2 = false; //not at target 2.
 			atTarget1 = true; //at target 1.
 		}
 		
-		if(transform.position.y >= target2.transform.position.y) //if platform is at position y or higher then
+		if(transform.position.x == target2.transform.position.x && transform.position.y == target2.transform.position.y) //if platform is at target 2 then
 		{
 			atTarget1 = false; //not at target 1.
 			atTarget2 = true; //at target 2.
