@@ -44,6 +44,18 @@ public class RobotTests
 	}
 
 	[Fact]
+	public void RobotsKeepTheirFacingWhenTheyStop()
+	{
+		var play = Level5();
+		string[] robots = { "wheelie", "hover", "magno", "shrink" };
+		for (int r = 0; r < 4; r++)
+		{
+			play.Do("key " + (r + 1), "run 2", "axis Horizontal -1", "run 0.1", "axis Horizontal 0", "run 0.1");
+			Assert.Contains("forward (1, 0, 0)", play.Do("print " + robots[r]));
+		}
+	}
+
+	[Fact]
 	public void JumpNeedsGroundAndBoostLastsOneAndAHalfSeconds()
 	{
 		var play = Level5("pos wheelie 0 5 -4", "key up", "run 0.02");

@@ -190,9 +190,9 @@ public class Player : MonoBehaviour
             transform.position = new Vector3 (transform.position.x, transform.position.y, -4);
 
             Vector3 movementAmount = (-Input.GetAxis("Horizontal") * transform.right * Time.deltaTime) * speed;
-            // When there is no horizontal input, this normalizes a zero vector, giving a zero
-            // forward direction.
-            transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0.0f, 0.0f)); //changes the direction that the player model is facing
+            // Only with horizontal input: a zero forward would turn the model to face +z, so with
+            // none it keeps the last direction it moved.
+            if (Input.GetAxis("Horizontal") != 0) transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0.0f, 0.0f)); //changes the direction that the player model is facing
             bool grounded;
 
             // The ray is 1 unit long and points down from the player's pivot. If the pivot sits

@@ -146,7 +146,7 @@ public class Player2 : MonoBehaviour
 
             //these are the input controls for the player
             Vector3 movementAmount = (-Input.GetAxis("Horizontal") * transform.right * Time.deltaTime) * speed;
-            transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0.0f, 0.0f));
+            if (Input.GetAxis("Horizontal") != 0) transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0.0f, 0.0f)); //keeps the facing when there is no input
 
             //this changes the movementAmount if the player isn't on the ground
             if (Physics.Raycast(transform.position, transform.up * -1, 1)) //if player is on the ground

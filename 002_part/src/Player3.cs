@@ -110,8 +110,9 @@ public class Player3 : MonoBehaviour {
 			// The horizontal axis is negated, which matches the forward direction set on the next
 			// line.
 			Vector3 movement = -Input.GetAxis("Horizontal") * transform.right * Time.deltaTime * speed;
-			// With no input, the normalized vector is zero, and Unity does not change the facing.
-			transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0, 0));
+			// Set only with input: a zero vector would turn the character to face +z, so with no
+			// input it keeps its facing.
+			if(Input.GetAxis("Horizontal") != 0) transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0, 0));
 			
 			// A 0.5-unit downward ray decides grounded. Airborne movement is scaled by
 			// airModifier, which is 20% by default.

@@ -187,7 +187,7 @@ public class Player4 : MonoBehaviour {
 		}
 
 		Vector3 movement = -Input.GetAxis("Horizontal") * transform.right * Time.deltaTime * speed;
-		transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0, 0));
+		if(Input.GetAxis("Horizontal") != 0) transform.forward = Vector3.Normalize(new Vector3(-Input.GetAxis("Horizontal"), 0, 0)); //keeps the facing when there is no input
 		
 		// This character's grounded ray is 1 unit long, where Player3 uses 0.5.
 		if(Physics.Raycast(transform.position, -transform.up, 1f)) {

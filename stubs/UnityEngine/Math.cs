@@ -61,9 +61,10 @@ namespace UnityEngine
 
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
-		/// <summary>The rotation that turns the z axis onto forward, keeping up as near to y as it can.</summary>
+		/// <summary>The rotation that turns the z axis onto forward, keeping up as near to y as it can; identity for a zero forward.</summary>
 		public static Quaternion LookRotation(Vector3 forward)
 		{
+			if (forward == Vector3.zero) return identity;
 			Vector3 f = Vector3.Normalize(forward);
 			Vector3 r = Vector3.Normalize(Cross(Vector3.up, f));
 			if (r == Vector3.zero) r = Vector3.right;

@@ -158,7 +158,7 @@ namespace UnityEngine
 		public Vector3 forward
 		{
 			get { return rotation * Vector3.forward; }
-			set { if (value != Vector3.zero) rotation = Quaternion.LookRotation(value); }
+			set { rotation = Quaternion.LookRotation(value); }
 		}
 
 		public void Translate(Vector3 v) { Translate(v, Space.Self); }
