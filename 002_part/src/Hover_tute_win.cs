@@ -283,6 +283,7 @@ public class Hover_tute_win : MonoBehaviour {
 				tagsc[i].rigidbody.isKinematic = false;
 			}
 			yield return new WaitForSeconds(1);
+			if(introSeen == true) yield break; // a later coroutine: the first has already freed the hover character
 			Camera_event_Hover.IsClaw = false;
 			Camera_event_Hover.IsTarget = false;
 			IsCurrent = 2; // play hover character

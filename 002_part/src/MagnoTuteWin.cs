@@ -127,7 +127,7 @@ public class MagnoTuteWin : MonoBehaviour {
 
 		// Lock and cling stay true until their coroutines clear them, so a new coroutine starts
 		// every frame until then; the coroutine bodies must tolerate running several times at
-		// once.
+		// once, and cling's later ones end once the first has set alreadyActive.
 		if(Camera_event_magno.IsDoor && Camera_event_magno.IsTarget)
 		{
 
@@ -341,6 +341,7 @@ public class MagnoTuteWin : MonoBehaviour {
 		Magnet_trial.IsActive = true;
 
 		yield return new WaitForSeconds(1.0f); 
+		if(alreadyActive) yield break;
 
 		GameObject[] tagcs = GameObject.FindGameObjectsWithTag("Player3");
 

@@ -463,20 +463,20 @@ void OnGUI()
 
 		
 		// Unlocked levels take their focused styles, the current level takes onHover/onActive and
-		// locked levels take onNormal. This writes into the shared GUIStyle objects every frame,
+		// locked levels take onNormal/onHover. This writes into the shared GUIStyle objects every frame,
 		// so the look depends on onLevel at draw time.
 		if(onLevel < 2)
 		{
 			chapter1Level1.normal = chapter1Level1.onHover;
 			chapter1Level1.hover = chapter1Level1.onActive;
 			chapter1Level2.normal = chapter1Level2.onNormal;
-			chapter1Level2.hover = chapter1Level2.hover;
+			chapter1Level2.hover = chapter1Level2.onHover;
 			chapter1Level3.normal = chapter1Level3.onNormal;
-			chapter1Level3.hover = chapter1Level3.hover;
+			chapter1Level3.hover = chapter1Level3.onHover;
 			chapter1Level4.normal = chapter1Level4.onNormal;
-			chapter1Level4.hover = chapter1Level4.hover;
+			chapter1Level4.hover = chapter1Level4.onHover;
 			chapter1Level5.normal = chapter1Level5.onNormal;
-			chapter1Level5.hover = chapter1Level5.hover;
+			chapter1Level5.hover = chapter1Level5.onHover;
 
 		}
 		if(onLevel == 2)

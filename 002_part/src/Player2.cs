@@ -160,9 +160,9 @@ public class Player2 : MonoBehaviour
             }
 
 
-            // Refilling the charge every grounded frame means a hover started on the ground is
-            // restored until the player leaves it.
-            if (grounded) //if player is on the ground
+            // The charge refills on the ground once no hover is running, so a hover started on
+            // the ground is not restored until it ends.
+            if (grounded && !hovering) //if player is on the ground and not hovering
             {
                 boost = 1;
             }

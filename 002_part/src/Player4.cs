@@ -203,17 +203,16 @@ public class Player4 : MonoBehaviour {
 			rigidbody.AddRelativeForce(transform.up * jumpForce, ForceMode.Impulse);
 		}
 		
-		// Space toggles between half and full size: for example, 1 becomes 0.5 and then 1 again. z
-		// is computed from x, so a non-uniform starting scale loses its z value after one toggle.
+		// Space toggles between half and full size: for example, 1 becomes 0.5 and then 1 again.
 		if(Input.GetKeyDown ("space")){
 			
 			if(IsShrink==false){
 				audio.PlayOneShot(shrinkDown);
-				transform.localScale = new Vector3(transform.localScale.x/2, transform.localScale.y/2, transform.localScale.x/2);
+				transform.localScale = new Vector3(transform.localScale.x/2, transform.localScale.y/2, transform.localScale.z/2);
 				IsShrink=true;
 			}else{
 				audio.PlayOneShot(shrinkUp);
-				transform.localScale = new Vector3(transform.localScale.x*2, transform.localScale.y*2, transform.localScale.x*2);
+				transform.localScale = new Vector3(transform.localScale.x*2, transform.localScale.y*2, transform.localScale.z*2);
 				IsShrink=false;
 			}
 		}

@@ -17,6 +17,7 @@ public class Pressure_button_Hover : MonoBehaviour
 	{
 		on1 = false;
 		on2 = false;
+		IsOn = false;
 		animation.Play("up");
 	}
 	

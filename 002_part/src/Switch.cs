@@ -23,10 +23,12 @@ public class Switch : MonoBehaviour
 		if(IsOn)
 		{
 			// The shrink robot loses the lever as soon as it shrinks, even while it still stands
-			// in the trigger.
+			// in the trigger, and has it again once it grows back.
 			if (!Player4.IsShrink)
 			{
-				
+				Win.SwitchOn = true;
+				SwitchNubmer = SwitchNu;
+				EnterShow = true;
 			}
 			else if (Player4.IsShrink)
 			{

@@ -8,8 +8,7 @@ public class Switch_Magno : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// This clears Switch's number, not this class's own.
-		Switch.SwitchNubmer = 0;
+		SwitchNubmer = 0;
 	}
 	
 	// Update is called once per frame
