@@ -1,9 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-
-#pragma warning disable 109
-
 
 [Serializable]
 public class Minotro : MonoBehaviour
@@ -16,7 +12,6 @@ public class Minotro : MonoBehaviour
 	{
 		// Offset grows with total time since start, so the texture scrolls horizontally at
 		// scrollSpeed units per second.
-		float num = Time.time * this.scrollSpeed;
-		((Component)this).renderer.material.mainTextureOffset = new Vector2(num, (float)0);
+		renderer.material.mainTextureOffset = new Vector2(Time.time * this.scrollSpeed, 0);
 	}
 }

@@ -1,9 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-
-#pragma warning disable 109
-
 
 [Serializable]
 public class sping : MonoBehaviour
@@ -24,9 +20,9 @@ public class sping : MonoBehaviour
 		{
 			// VelocityChange ignores mass, adding bounceForce along the pad's up axis for every
 			// character.
-			hit.rigidbody.AddForce(this.bounceForce * ((Component)this).transform.up, ForceMode.VelocityChange);
-			((Component)this).audio.PlayOneShot(this.SpringSound);
-			((Component)this).animation.Play();
+			hit.rigidbody.AddForce(this.bounceForce * transform.up, ForceMode.VelocityChange);
+			audio.PlayOneShot(this.SpringSound);
+			animation.Play();
 		}
 	}
 }
