@@ -15,7 +15,7 @@ public class Movement : MonoBehaviour {
 	{
 		bool grounded;
 		
-		Vector3 up = (Input.GetAxis("Horizontal")) * transform.right * Time.deltaTime * speed; //allows the player to move horizontally.
+		Vector3 right = (Input.GetAxis("Horizontal")) * transform.right * Time.deltaTime * speed; //allows the player to move horizontally.
 		Vector3 forward = (Input.GetAxis("Vertical")) * transform.forward * Time.deltaTime * speed; //allows player to move up and down a platform.
 
 		// The ray reaches 2 units below the player; nothing further down counts as ground.
@@ -24,7 +24,7 @@ public class Movement : MonoBehaviour {
 		else
 		{
 			//Less jumping control mid air.  
-			up *= airModifier;
+			right *= airModifier;
 			// While airborne, movement is scaled by airModifier, e.g. 0.2 leaves 20% of ground
 			// control.
 			forward *= airModifier;
@@ -37,7 +37,7 @@ public class Movement : MonoBehaviour {
 		
 		// The vectors are already built from the player's own axes, so they are applied in world
 		// space.
-		transform.Translate(forward + up, Space.World);
+		transform.Translate(forward + right, Space.World);
 
 		}
 

@@ -63,20 +63,20 @@ public class Player : MonoBehaviour
             Win.playerActive = false;
             // This moves and shrinks every Player1-tagged object, but it reads the position and
             // scale of this object, so all of them are placed relative to this one.
-            GameObject[] EnemyObjects = GameObject.FindGameObjectsWithTag("Player1"); //find an object with specified tag
-                for (var i = 0; i < EnemyObjects.Length; i++)
+            GameObject[] players = GameObject.FindGameObjectsWithTag("Player1"); //find an object with specified tag
+                for (var i = 0; i < players.Length; i++)
                 {
-                    EnemyObjects[i].rigidbody.useGravity = false;
-                    EnemyObjects[i].rigidbody.isKinematic = true;
-                    EnemyObjects[i].constantForce.relativeForce = new Vector3(00, 0, 0);
+                    players[i].rigidbody.useGravity = false;
+                    players[i].rigidbody.isKinematic = true;
+                    players[i].constantForce.relativeForce = new Vector3(00, 0, 0);
                     // MoveTowards caps each step at endSpeed * deltaTime, so with endSpeed 7 at 60
                     // fps the object moves at most about 0.117 units per frame and never passes
                     // the signal.
-                    EnemyObjects[i].transform.position = new Vector3 (Mathf.MoveTowards (transform.position.x, signal.transform.position.x, endSpeed*Time.deltaTime), Mathf.MoveTowards (transform.position.y, signal.transform.position.y, endSpeed*Time.deltaTime), transform.position.z); //gooes towards an object
+                    players[i].transform.position = new Vector3 (Mathf.MoveTowards (transform.position.x, signal.transform.position.x, endSpeed*Time.deltaTime), Mathf.MoveTowards (transform.position.y, signal.transform.position.y, endSpeed*Time.deltaTime), transform.position.z); //gooes towards an object
                     // The Lerp factor is endSpeed * deltaTime, about 0.117 at 60 fps, so the scale
                     // closes roughly 12% of the remaining gap each frame and approaches the tiny
                     // target without quite reaching it.
-                    EnemyObjects[i].transform.localScale = new Vector3 (Mathf.Lerp (transform.localScale.x, 0.00001654282f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.y, 0.00001868137f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.z, 0.00001814846f, endSpeed*Time.deltaTime)); //shrinks the player object
+                    players[i].transform.localScale = new Vector3 (Mathf.Lerp (transform.localScale.x, 0.00001654282f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.y, 0.00001868137f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.z, 0.00001814846f, endSpeed*Time.deltaTime)); //shrinks the player object
                 }
         }
 

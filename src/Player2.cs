@@ -63,14 +63,14 @@ public class Player2 : MonoBehaviour
             Win.playerActive = false;
             // Same end-of-chase sequence as Player, applied to Player2-tagged objects and measured
             // from this object's transform.
-            GameObject[] EnemyObjects = GameObject.FindGameObjectsWithTag("Player2");
-                for (var i = 0; i < EnemyObjects.Length; i++)
+            GameObject[] players = GameObject.FindGameObjectsWithTag("Player2");
+                for (var i = 0; i < players.Length; i++)
                 {
-                    EnemyObjects[i].rigidbody.useGravity = false;
-                    EnemyObjects[i].rigidbody.isKinematic = true;
-                    EnemyObjects[i].constantForce.relativeForce = new Vector3(00, 0, 0);
-                    EnemyObjects[i].transform.position = new Vector3 (Mathf.MoveTowards (transform.position.x, signal.transform.position.x, endSpeed*Time.deltaTime), Mathf.MoveTowards (transform.position.y, signal.transform.position.y, endSpeed*Time.deltaTime), transform.position.z);
-                    EnemyObjects[i].transform.localScale = new Vector3 (Mathf.Lerp (transform.localScale.x, 0.00001654282f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.y, 0.00001868137f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.z, 0.00001814846f, endSpeed*Time.deltaTime));
+                    players[i].rigidbody.useGravity = false;
+                    players[i].rigidbody.isKinematic = true;
+                    players[i].constantForce.relativeForce = new Vector3(00, 0, 0);
+                    players[i].transform.position = new Vector3 (Mathf.MoveTowards (transform.position.x, signal.transform.position.x, endSpeed*Time.deltaTime), Mathf.MoveTowards (transform.position.y, signal.transform.position.y, endSpeed*Time.deltaTime), transform.position.z);
+                    players[i].transform.localScale = new Vector3 (Mathf.Lerp (transform.localScale.x, 0.00001654282f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.y, 0.00001868137f, endSpeed*Time.deltaTime), Mathf.Lerp (transform.localScale.z, 0.00001814846f, endSpeed*Time.deltaTime));
                 }
         }
 

@@ -41,20 +41,20 @@ public class Player3 : MonoBehaviour {
 			ShrinkTuteWin.playerActive=false;
 			Win.playerActive=false;
 
-			GameObject[] player1 = GameObject.FindGameObjectsWithTag("Player3");
-			for(int i =0; i< player1.Length; i++){
-				player1[i].rigidbody.useGravity=false;
-				player1[i].rigidbody.isKinematic=true;
-				player1[i].constantForce.relativeForce = new Vector3(0f, 0f, 0f);
+			GameObject[] players = GameObject.FindGameObjectsWithTag("Player3");
+			for(int i =0; i< players.Length; i++){
+				players[i].rigidbody.useGravity=false;
+				players[i].rigidbody.isKinematic=true;
+				players[i].constantForce.relativeForce = new Vector3(0f, 0f, 0f);
 				// MoveTowards moves at most endSpeed * deltaTime per frame, so at 7 units/s and 60
 				// fps each step is about 0.117 units.
-				player1[i].transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, signal.transform.position.x, endSpeed * Time.deltaTime),
+				players[i].transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, signal.transform.position.x, endSpeed * Time.deltaTime),
 				                                        Mathf.MoveTowards(transform.position.y, signal.transform.position.y, endSpeed * Time.deltaTime),
 				                                        transform.position.z);
 				// Lerp with t = endSpeed * deltaTime closes about 12% of the remaining gap per
 				// frame at 60 fps. Above 1 / 7 s per frame, t reaches 1 or more and the scale
 				// snaps to the target.
-				player1[i].transform.localScale = new Vector3(Mathf.Lerp(transform.localScale.x, 0.00001654282f, endSpeed * Time.deltaTime),
+				players[i].transform.localScale = new Vector3(Mathf.Lerp(transform.localScale.x, 0.00001654282f, endSpeed * Time.deltaTime),
 				                                          Mathf.Lerp(transform.localScale.y, 0.00001868137f, endSpeed * Time.deltaTime),
 				                                          Mathf.Lerp(transform.localScale.z, 0.00001814846f, endSpeed * Time.deltaTime));
 			}

@@ -85,15 +85,15 @@ public class Player4 : MonoBehaviour {
 			ShrinkTuteWin.playerActive=false;
 			Win.playerActive=false;
 
-			GameObject[] player1 = GameObject.FindGameObjectsWithTag("Player4");
-			for(int i =0; i< player1.Length; i++){
-				player1[i].rigidbody.useGravity=false;
-				player1[i].rigidbody.isKinematic=true;
-				player1[i].constantForce.relativeForce = new Vector3(0f, 0f, 0f);
-				player1[i].transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, signal.transform.position.x, endSpeed * Time.deltaTime),
+			GameObject[] players = GameObject.FindGameObjectsWithTag("Player4");
+			for(int i =0; i< players.Length; i++){
+				players[i].rigidbody.useGravity=false;
+				players[i].rigidbody.isKinematic=true;
+				players[i].constantForce.relativeForce = new Vector3(0f, 0f, 0f);
+				players[i].transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, signal.transform.position.x, endSpeed * Time.deltaTime),
 				                                            Mathf.MoveTowards(transform.position.y, signal.transform.position.y, endSpeed * Time.deltaTime),
 				                                            transform.position.z);
-				player1[i].transform.localScale = new Vector3(Mathf.Lerp(transform.localScale.x, 0.00001654282f, endSpeed * Time.deltaTime),
+				players[i].transform.localScale = new Vector3(Mathf.Lerp(transform.localScale.x, 0.00001654282f, endSpeed * Time.deltaTime),
 				                                              Mathf.Lerp(transform.localScale.y, 0.00001868137f, endSpeed * Time.deltaTime),
 				                                              Mathf.Lerp(transform.localScale.z, 0.00001814846f, endSpeed * Time.deltaTime));
 			}

@@ -62,12 +62,12 @@ public class Switch : MonoBehaviour
 		// A box touching the lever snaps every box to one fixed spot and freezes it.
 		if(otherObject.tag == "Box")
 		{
-			GameObject[] BoraxResolve = GameObject.FindGameObjectsWithTag("Box");
-			foreach(GameObject GameTag in BoraxResolve)
+			GameObject[] boxes = GameObject.FindGameObjectsWithTag("Box");
+			foreach(GameObject box in boxes)
 			{
-				GameTag.rigidbody.useGravity = false;
-				GameTag.rigidbody.isKinematic = true;
-				GameTag.rigidbody.transform.position = new Vector3(-23.62638f, 13.91698f, transform.position.z);
+				box.rigidbody.useGravity = false;
+				box.rigidbody.isKinematic = true;
+				box.rigidbody.transform.position = new Vector3(-23.62638f, 13.91698f, transform.position.z);
 			}
 		}
 	
